@@ -87,6 +87,10 @@ namespace DMSSMenagerComponents
             tsslREM_TIME.Text = Math.Round(REM_TIME / 60).ToString();
 
             tsslCUR_ADDR.Text = Convert.ToString(eeprom.CHK_CUR_ADDR, 16).ToUpper();
+
+            // The read is over once a tick has shown the end of the requested range.
+            if (eeprom.CHK_CUR_ADDR >= eeprom.FIRST_ADDR + eeprom.REGION_LENGTH)
+                tmrEEPROM_READ.Stop();
         }
         private void InitUI()
         {
@@ -140,6 +144,7 @@ namespace DMSSMenagerComponents
                 // Replaces the struct, which clears the collected bytes and the progress counters,
                 // so AddRange collects only this read.
                 eeprom = new EEPROM_READ(start, range);
+                tmrEEPROM_READ.Start();
 
                 if (this.OnReadRange != null)
                     this.OnReadRange(start, range, 0);
@@ -274,8 +279,8 @@ namespace DMSSMenagerComponents
                     }
                 case -2:
                     {
-                        dtDATA.Insert(0, new HRow(converter.GetRange(0, 16), addr));
                         dtDATA.Insert(0, new HRow(converter.GetRange(16, 16), addr));
+                        dtDATA.Insert(0, new HRow(converter.GetRange(0, 16), addr));
                         // Trims from the bottom when paging upward.
                         if (dtDATA.Count > MAX_ROW_NUM)
                             dtDATA.RemoveAt(MAX_ROW_NUM - 1);

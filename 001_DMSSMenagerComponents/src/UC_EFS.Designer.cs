@@ -215,7 +215,6 @@ namespace DMSSMenagerComponents
             this.nAMEDataGridViewTextBoxColumn,
             this.vALUEDataGridViewTextBoxColumn});
             this.dgvFS_INFO.DataMember = "FS INFO";
-            this.dgvFS_INFO.DataSource = this.dataSet;
             this.dgvFS_INFO.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvFS_INFO.Location = new System.Drawing.Point(0, 0);
             this.dgvFS_INFO.Name = "dgvFS_INFO";
@@ -522,6 +521,8 @@ namespace DMSSMenagerComponents
             ((System.ComponentModel.ISupportInitialize)(this.dtINFO)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtQUERY)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtHELLO)).EndInit();
+            // Bound once the data set holds the "FS INFO" table: Mono binds on assignment.
+            this.dgvFS_INFO.DataSource = this.dataSet;
             ((System.ComponentModel.ISupportInitialize)(this.dgvQUERY)).EndInit();
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();

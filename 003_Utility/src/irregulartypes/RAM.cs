@@ -41,16 +41,16 @@ namespace irregulartypes
             // Returns early when the first pattern byte occurs nowhere.
             int index = IndexOfValue(data[0]);
             if (index < 0) return uint.MaxValue;
-            for (int i = 0; i < Count - data.Count;i++)
+            for (int i = 0; i <= Count - data.Count;i++)
             {
                 var ret_val = (byte)GetByIndex(i);
                 for (int j = 0; j < data.Count && ret_val == data[j]; j++ )
                 {
-                    ret_val = (byte)GetByIndex(i + j + 1);
                     if (j == data.Count - 1)
                     {
                         return (uint)GetKey(i+j-data.Count + 1);
                     }
+                    ret_val = (byte)GetByIndex(i + j + 1);
                 }
             }
             return uint.MaxValue;
@@ -70,11 +70,12 @@ namespace irregulartypes
             for (int i = 0; i < Count; i++)
             {
                 var ret_val = (byte)GetByIndex(i);
-                for (int j = 0; j < data.Count && ret_val == data[j]&&Count>i+data.Count; j++)
+                for (int j = 0; j < data.Count && ret_val == data[j]&&Count>=i+data.Count; j++)
                 {
-                    ret_val = (byte)GetByIndex(i + j + 1);
                     if (j == data.Count - 1)
                         list.Add((uint)GetKey(i+j-data.Count+1+offset));
+                    else
+                        ret_val = (byte)GetByIndex(i + j + 1);
                 }
             }
             return list;
