@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -80,7 +79,7 @@ namespace Tests
 
         Dictionary<string, string> Info()
         {
-            return Ui.Get<DataTable>(efs, "dtFS_INFO").Rows.Cast<DataRow>().ToDictionary(r => (string)r[0], r => r[1].ToString());
+            return Ui.Get<DataGridView>(efs, "dgvFS_INFO").Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells[0].Value.ToString(), r => r.Cells[1].Value.ToString());
         }
 
         static DragEventArgs Drop(object data)
@@ -211,6 +210,17 @@ namespace Tests
                 Assert.Equal(eEFS_BUFFERING.CACHING, up.FS_BUFFERING);
                 Assert.Equal(eEFS_CLEANUP.DELETE, up.FS_CLEANUP);
             }
+        }
+
+        [Fact]
+        public void UploadOfALargeFileAsksFirst()
+        {
+            string source = Path.Combine(pc, "large.bin");
+            File.WriteAllBytes(source, new byte[1000001]);
+            Open(eEFS.EFS_V1);
+            Tree.SelectedNode = Node("nv");
+            Assert.Equal("Continue writing?", Ui.Modal(() => Ui.Call(efs, "tvEFSI_DragDrop", Tree, Drop(new FileInfo(source)))));
+            Assert.False(File.Exists(OnPhone("nv/large.bin")));
         }
 
         [Theory]

@@ -47,6 +47,16 @@ namespace Qualcomm.PacketDefinition
             return ret;
         }
 
+        /// <summary>
+        /// Runs an operation that reads answers: one shorter than its fields fails the operation,
+        /// as a bad frame does.
+        /// </summary>
+        public static bool Run(Func<bool> operation)
+        {
+            try { return operation(); }
+            catch (ArgumentException) { return false; }
+        }
+
         public Byte Get8() { return data[pos++]; }
         public UInt16 Get16() { pos += 2; return BitConverter.ToUInt16(data.ToArray(), pos - 2); }
         public UInt32 Get32() { pos += 4; return BitConverter.ToUInt32(data.ToArray(), pos - 4); }

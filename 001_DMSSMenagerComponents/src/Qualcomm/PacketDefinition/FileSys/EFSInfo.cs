@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using ConnectionMenager;
 using Qualcomm.PacketDefinition.PFS;
 using Qualcomm.PacketDefinition.SubSys;
@@ -44,20 +43,13 @@ namespace Qualcomm.PacketDefinition.FileSys
             return (answer == null || answer.Get8() != 0) ? null : answer;
         }
 
-        // An answer shorter than its fields fails the operation, as a bad frame does.
-        private static bool Run(Func<bool> operation)
-        {
-            try { return operation(); }
-            catch (ArgumentException) { return false; }
-        }
-
-        public bool CreatDir() { return Run(() => Send(Request(MKDIR).AddPath(Item.PATH)) != null); }
-        public bool RemoveDir() { return Run(() => Send(Request(RMDIR).AddPath(Item.PATH)) != null); }
-        public bool RemoveFile() { return Run(() => Send(Request(REMOVE).AddPath(Item.PATH)) != null); }
+        public bool CreatDir() { return Packet.Run(() => Send(Request(MKDIR).AddPath(Item.PATH)) != null); }
+        public bool RemoveDir() { return Packet.Run(() => Send(Request(RMDIR).AddPath(Item.PATH)) != null); }
+        public bool RemoveFile() { return Packet.Run(() => Send(Request(REMOVE).AddPath(Item.PATH)) != null); }
 
         public bool SetFileAttribute(eEFS_ATTRIBUTES attributes, eEFS_BUFFERING buffering, eEFS_CLEANUP cleanup)
         {
-            return Run(() =>
+            return Packet.Run(() =>
             {
                 if (Send(Request(SET_ATTRIB).Add16((UInt16)attributes).Add8((Byte)buffering).Add8((Byte)cleanup).AddPath(Item.PATH)) == null)
                     return false;
@@ -74,7 +66,7 @@ namespace Qualcomm.PacketDefinition.FileSys
         /// </summary>
         public bool ReadDirectorysI()
         {
-            return Run(() => Iterate(ITER_DIRS, eEFS2_ENTRY_TYPE.DIRECTORY) && Iterate(ITER_FILES, eEFS2_ENTRY_TYPE.FILE));
+            return Packet.Run(() => Iterate(ITER_DIRS, eEFS2_ENTRY_TYPE.DIRECTORY) && Iterate(ITER_FILES, eEFS2_ENTRY_TYPE.FILE));
         }
 
         private bool Iterate(Byte operation, eEFS2_ENTRY_TYPE type)
@@ -112,7 +104,7 @@ namespace Qualcomm.PacketDefinition.FileSys
         public bool ReadFile()
         {
             Item.DATA.Clear();
-            return Run(() =>
+            return Packet.Run(() =>
             {
                 for (UInt32 seq = 0; ; seq++)
                 {
@@ -132,7 +124,7 @@ namespace Qualcomm.PacketDefinition.FileSys
         /// </summary>
         public bool WriteFile(eEFS_OVERWRITE overwrite)
         {
-            return Run(() =>
+            return Packet.Run(() =>
             {
                 UInt32 seq = 0;
                 for (int offset = 0; ; offset += PIECE, seq++)

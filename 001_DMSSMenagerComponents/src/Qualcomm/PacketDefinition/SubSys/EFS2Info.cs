@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using ConnectionMenager;
 using Qualcomm.PacketDefinition.PFS;
 
@@ -37,19 +36,12 @@ namespace Qualcomm.PacketDefinition.SubSys
 
         private Packet Send(Packet request) { return request.Send(port, 4); }
 
-        // An answer shorter than its fields fails the operation, as a bad frame does.
-        private static bool Run(Func<bool> operation)
-        {
-            try { return operation(); }
-            catch (ArgumentException) { return false; }
-        }
-
         /// <summary>
         /// For commands whose answer is the errno alone.
         /// </summary>
         private bool Errno(Packet request)
         {
-            return Run(() =>
+            return Packet.Run(() =>
             {
                 Packet answer = Send(request);
                 return answer != null && answer.Get32() == 0;
@@ -76,7 +68,7 @@ namespace Qualcomm.PacketDefinition.SubSys
         public bool ReadFile()
         {
             item.DATA.Clear();
-            return Run(() =>
+            return Packet.Run(() =>
             {
                 int fd = Open(eEFS2_OFLAG.O_RDONLY);
                 if (fd < 0) return false;
@@ -99,7 +91,7 @@ namespace Qualcomm.PacketDefinition.SubSys
 
         public bool WriteFile(eEFS2_OFLAG oflag)
         {
-            return Run(() =>
+            return Packet.Run(() =>
             {
                 int fd = Open(oflag);
                 if (fd < 0) return false;
@@ -124,7 +116,7 @@ namespace Qualcomm.PacketDefinition.SubSys
         /// </summary>
         public bool ReadDirectorys()
         {
-            return Run(() =>
+            return Packet.Run(() =>
             {
                 Packet answer = Send(Request(OPENDIR).AddPath(Path(item)));
                 if (answer == null) return false;
