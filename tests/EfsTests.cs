@@ -303,7 +303,8 @@ namespace Tests
             string viewer = Path.Combine(phone.Folder, "viewer.sh");
             File.WriteAllText(viewer, "#!/bin/sh\ncp \"$1\" \"$1.seen\"\n");
             Process.Start("chmod", "+x " + viewer).WaitForExit();
-            efs.sHexViewerPath = viewer;
+            Ui.Modal(() => Click("tsbHEX_VIEWER_Click"), viewer);
+            Assert.Equal(viewer, efs.sHexViewerPath);
             Open(eEFS.EFS_V1);
             string seen = Path.Combine(pc, "data.bin.seen");
 
