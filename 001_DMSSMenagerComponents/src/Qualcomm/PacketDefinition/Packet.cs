@@ -58,15 +58,15 @@ namespace Qualcomm.PacketDefinition
         }
 
         public Byte Get8() { return data[pos++]; }
-        public UInt16 Get16() { pos += 2; return BitConverter.ToUInt16(data.ToArray(), pos - 2); }
-        public UInt32 Get32() { pos += 4; return BitConverter.ToUInt32(data.ToArray(), pos - 4); }
+        public UInt16 Get16() { return BitConverter.ToUInt16(GetData(2).ToArray(), 0); }
+        public UInt32 Get32() { return BitConverter.ToUInt32(GetData(4).ToArray(), 0); }
         public List<Byte> GetData(int length) { pos += length; return data.GetRange(pos - length, length); }
 
         public string GetPath()
         {
             int end = data.IndexOf(0, pos);
-            string path = Encoding.ASCII.GetString(data.ToArray(), pos, end - pos);
-            pos = end + 1;
+            string path = Encoding.ASCII.GetString(GetData(end - pos).ToArray());
+            pos++;
             return path;
         }
     }
