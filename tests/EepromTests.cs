@@ -75,6 +75,24 @@ namespace Tests
         }
 
         [Fact]
+        public void PagingPastMaxRowsKeepsWholeBlocksWithNoGap()
+        {
+            Show("0000");
+            for (int i = 0; i < 12; i++)
+                Key(Hex.Rows.Count - (Hex.AllowUserToAddRows ? 2 : 1), Keys.Down);
+            for (int i = 0; i < 3; i++)
+                Key(0, Keys.Up);
+            // Byte n holds n & 0xFF, so each row's first cell is its address.
+            List<int> rows = Hex.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => Convert.ToInt32((string)r.Cells[0].Value, 16)).ToList();
+            Assert.InRange(rows.Count, 2, 18);
+            Assert.Equal(0, rows[0] % 0x20);
+            Assert.Equal(0, rows.Count % 2);
+            for (int i = 1; i < rows.Count; i++)
+                Assert.Equal((rows[i - 1] + 0x10) & 0xFF, rows[i]);
+        }
+
+        [Fact]
         public void ViewMenuChangesEveryRow()
         {
             Show("0040");

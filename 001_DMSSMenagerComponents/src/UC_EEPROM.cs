@@ -271,8 +271,8 @@ namespace DMSSMenagerComponents
                         // address. data_ must hold at least 32 bytes, or GetRange throws.
                         dtDATA.Add(new HRow(converter.GetRange(0, 16), addr));
                         dtDATA.Add(new HRow(converter.GetRange(16, 16), addr));
-                        // Drops the top row once the list exceeds MAX_ROW_NUM.
-                        if (dtDATA.Count > MAX_ROW_NUM)
+                        // Drops rows from the top until the list holds MAX_ROW_NUM at most.
+                        while (dtDATA.Count > MAX_ROW_NUM)
                             dtDATA.RemoveAt(0);
 
                         break;
@@ -281,9 +281,9 @@ namespace DMSSMenagerComponents
                     {
                         dtDATA.Insert(0, new HRow(converter.GetRange(16, 16), addr));
                         dtDATA.Insert(0, new HRow(converter.GetRange(0, 16), addr));
-                        // Trims from the bottom when paging upward.
-                        if (dtDATA.Count > MAX_ROW_NUM)
-                            dtDATA.RemoveAt(MAX_ROW_NUM - 1);
+                        // Trims rows from the bottom until the list holds MAX_ROW_NUM at most.
+                        while (dtDATA.Count > MAX_ROW_NUM)
+                            dtDATA.RemoveAt(dtDATA.Count - 1);
 
                         break;
                     }
