@@ -197,6 +197,12 @@ namespace Tests
             Tree.SelectedNode = Node("nv");
             Ui.Call(efs, "tvEFSI_DragDrop", Tree, Drop(new FileInfo(source)));
             Assert.Equal(Data, File.ReadAllBytes(OnPhone("nv/up.bin")));
+            // Dropped over the root, the file gets a bare name; over empty space, nothing happens.
+            Tree.SelectedNode = Node("");
+            Ui.Call(efs, "tvEFSI_DragDrop", Tree, Drop(new FileInfo(source)));
+            Assert.DoesNotContain(done, d => d.Contains(" /"));
+            Tree.SelectedNode = null;
+            Ui.Call(efs, "tvEFSI_DragDrop", Tree, Drop(new FileInfo(source)));
 
             Tree.SelectedNode = Node("");
             Ui.Modal(() => Click("tsmiFOLDER_ADD_FILE_Click"), source);
@@ -237,6 +243,13 @@ namespace Tests
             string offered = Ui.Modal(() => Click("tsmiFILE_SAVE_Click"), Path.Combine(pc, "saved.bin"));
             Assert.Equal("data.bin", offered);
             Assert.Equal(Data, File.ReadAllBytes(Path.Combine(pc, "saved.bin")));
+            // Dropped over a PC file or over empty space, the phone file is not copied.
+            Ui.Call(efs, "tvPC_AfterSelect", PcTree, new TreeViewEventArgs(PcTree.Nodes[0]));
+            PcTree.SelectedNode = PcTree.Nodes[0].Nodes[0];
+            Ui.Call(efs, "tvPC_DragDrop", PcTree, Drop(Item("data.bin")));
+            PcTree.SelectedNode = null;
+            Ui.Call(efs, "tvPC_DragDrop", PcTree, Drop(Item("data.bin")));
+            Assert.Equal(2, Directory.GetFiles(pc).Length);
             Assert.Empty(errors);
         }
 
@@ -320,6 +333,13 @@ namespace Tests
             Assert.Equal(Data, File.ReadAllBytes(seen));
             File.Delete(seen);
             Tree.SelectedNode = Node("data.bin");
+            Click("tsmiFILE_READ_Click");
+            Ui.Wait(() => File.Exists(seen));
+            Assert.Equal("new", File.ReadAllText(seen));
+            // The temp folder's path may hold a space.
+            efs.sTempFolder = Path.Combine(pc, "with space");
+            Directory.CreateDirectory(efs.sTempFolder);
+            seen = Path.Combine(efs.sTempFolder, "data.bin.seen");
             Click("tsmiFILE_READ_Click");
             Ui.Wait(() => File.Exists(seen));
             Assert.Equal("new", File.ReadAllText(seen));

@@ -249,8 +249,8 @@ namespace DMSSMenagerComponents
 
         private void tvEFSI_DragDrop(object sender, DragEventArgs e)
         {
-            //Copy from PC to EFSI
-            if (e.Data.GetDataPresent(typeof(FileInfo)))
+            //Copy from PC to EFSI; over empty space there is no target folder
+            if (e.Data.GetDataPresent(typeof(FileInfo)) && tvEFSI.SelectedNode != null)
             {
                 FileInfo fi = (FileInfo)e.Data.GetData(typeof(FileInfo));
                 // Files over 1,000,000 bytes need confirmation, because the whole file is loaded
@@ -262,7 +262,7 @@ namespace DMSSMenagerComponents
                 }
                 e.Effect = DragDropEffects.Copy;
                 EFSI parent_item = (EFSI)tvEFSI.SelectedNode.Tag;
-                EFSI item = new EFSI(parent_item.PATH + "/" + fi.Name);
+                EFSI item = new EFSI(parent_item.ChildPath(fi.Name));
 
                 using (FileStream fs = fi.OpenRead())
                 {
@@ -355,7 +355,8 @@ namespace DMSSMenagerComponents
 
         private void tvPC_DragDrop(object sender, DragEventArgs e)
         {
-            if (e.Data.GetDataPresent(typeof(EFSI)))
+            // Only a folder node is a target; a file node or empty space is not.
+            if (e.Data.GetDataPresent(typeof(EFSI)) && tvPC.SelectedNode != null && tvPC.SelectedNode.Tag is DirectoryInfo)
             {
                 EFSI item = (EFSI)e.Data.GetData(typeof(EFSI));
                 // item.NAME comes from the phone, so the target path is built with GetChildPath to
@@ -505,7 +506,8 @@ namespace DMSSMenagerComponents
             // a cached SubItem.
             FolderRead(copy_item);
 
-            foreach (EFSI item in copy_item.SubItem)
+            // A copy of the list, since a re-read while the UI runs clears SubItem.
+            foreach (EFSI item in copy_item.SubItem.ToArray())
             {
                 if (item.ENTRY_TYPE != eEFS2_ENTRY_TYPE.DIRECTORY)
                 {
@@ -602,16 +604,15 @@ namespace DMSSMenagerComponents
                 return false;
             try
             {
-                // Process.Start passes temp_file as an unquoted argument string, so a space would
-                // split it into several arguments. The name still goes through GetChildPath, so it
-                // stays inside sTempFolder.
+                // temp_file is passed quoted, so a space in sTempFolder does not split it. The name
+                // still goes through GetChildPath, so it stays inside sTempFolder.
                 string temp_file = GetChildPath(sTempFolder, item.NAME.Replace(" ", "_"));
                 using (FileStream fs = File.Create(temp_file))
                 {
                     fs.Write(item.DATA.ToArray(), 0, item.DATA.Count);
                 }
 
-                Process.Start(sHexViewerPath, temp_file);
+                Process.Start(sHexViewerPath, "\"" + temp_file + "\"");
                 return true;
             }
             catch (Exception)
@@ -701,8 +702,8 @@ namespace DMSSMenagerComponents
 
         /// <summary>
         /// The attribute fields are set on the item before EFSInfo is built from it. After the
-        /// write, attributes are set whether or not the write succeeded, and the return value is
-        /// the result of that attribute step only.
+        /// write, attributes are set whether or not the write succeeded; the result is true only
+        /// when both steps succeeded.
         /// </summary>
         private bool EFS_FileWrite(EFSI item)
         {
@@ -711,7 +712,8 @@ namespace DMSSMenagerComponents
             item.FS_CLEANUP = eEFS_CLEANUP.DELETE;
             
             EFSInfo efs1 = new EFSInfo(item, port);
-            if (efs1.WriteFile(eEFS_OVERWRITE.OVERWRITE))
+            bool ret = efs1.WriteFile(eEFS_OVERWRITE.OVERWRITE);
+            if (ret)
             {
                 if (OnCompleate != null) OnCompleate.Invoke("EFS File Write", efs1.Item);
             }
@@ -719,7 +721,7 @@ namespace DMSSMenagerComponents
             {
                 if (OnError != null) OnError.Invoke("EFS File Write", efs1.Item);
             }
-            return EFS_SetAttribute(item);
+            return EFS_SetAttribute(item) && ret;
         }
 
         private bool EFS_FileRemove(EFSI item)
@@ -994,9 +996,9 @@ namespace DMSSMenagerComponents
         {
             OpenFileDialog dOpenFile = new OpenFileDialog();
             dOpenFile.Filter = @"exe files(*.exe)|*.exe";
-            // InitialDirectory is set to the viewer's file path. The catch reports a viewer path
+            // InitialDirectory is set to the viewer's folder. The catch reports a viewer path
             // that cannot be used.
-            try { dOpenFile.InitialDirectory = sHexViewerPath; }
+            try { dOpenFile.InitialDirectory = Path.GetDirectoryName(sHexViewerPath); }
             catch { MessageBox.Show("Not exist: " + sHexViewerPath); }
             if (dOpenFile.ShowDialog() == DialogResult.OK)
             {
