@@ -112,7 +112,7 @@ namespace DMSSMenagerComponents
             DataGridViewCell cel_hex = new DataGridViewTextBoxCell();
             DataGridViewCell cel_str = new DataGridViewTextBoxCell();
 
-            DataGridViewColumn col = new DataGridViewColumn(cel_hex);
+            DataGridViewColumn col;
 
             // Both grids bind to bsDGV, so hex column C_Hn and text column C_Sn show the same byte
             // of the same row.
@@ -257,9 +257,9 @@ namespace DMSSMenagerComponents
         }
         public void ShowRange(List<Byte> data_, UInt16 addr)
         {
-            List<Object> converter = new List<Object>();
+            List<Object> values = new List<Object>();
             foreach (Byte b in data_)
-                converter.Add(b);
+                values.Add(b);
 
             #region REFRESH_TRIGER
             int addr_index = getIndexFor(addr);
@@ -269,8 +269,8 @@ namespace DMSSMenagerComponents
                     {
                         // Each 32-byte block is split into two 16-byte rows that share the block
                         // address. data_ must hold at least 32 bytes, or GetRange throws.
-                        dtDATA.Add(new HRow(converter.GetRange(0, 16), addr));
-                        dtDATA.Add(new HRow(converter.GetRange(16, 16), addr));
+                        dtDATA.Add(new HRow(values.GetRange(0, 16), addr));
+                        dtDATA.Add(new HRow(values.GetRange(16, 16), addr));
                         // Drops rows from the top until the list holds MAX_ROW_NUM at most.
                         while (dtDATA.Count > MAX_ROW_NUM)
                             dtDATA.RemoveAt(0);
@@ -279,8 +279,8 @@ namespace DMSSMenagerComponents
                     }
                 case -2:
                     {
-                        dtDATA.Insert(0, new HRow(converter.GetRange(16, 16), addr));
-                        dtDATA.Insert(0, new HRow(converter.GetRange(0, 16), addr));
+                        dtDATA.Insert(0, new HRow(values.GetRange(16, 16), addr));
+                        dtDATA.Insert(0, new HRow(values.GetRange(0, 16), addr));
                         // Trims rows from the bottom until the list holds MAX_ROW_NUM at most.
                         while (dtDATA.Count > MAX_ROW_NUM)
                             dtDATA.RemoveAt(dtDATA.Count - 1);
@@ -291,7 +291,7 @@ namespace DMSSMenagerComponents
                     break;
                 default:
                     {
-                        dtDATA[addr_index] = new HRow(converter, addr);
+                        dtDATA[addr_index] = new HRow(values, addr);
                         break;
                     }
             }

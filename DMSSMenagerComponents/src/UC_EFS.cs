@@ -60,8 +60,7 @@ namespace DMSSMenagerComponents
 
             tsbPC_FOLDER.Tag = sTempFolder;
             tvPC.Nodes.Clear();
-            TreeNode node_PC = new TreeNode();
-            node_PC = tvPC.Nodes.Add(sTempFolder);
+            TreeNode node_PC = tvPC.Nodes.Add(sTempFolder);
             node_PC.Tag = new DirectoryInfo(sTempFolder);
         }
 
@@ -188,8 +187,8 @@ namespace DMSSMenagerComponents
         {
             if (Char.IsControl(e.KeyChar))
                 return;
-            string found = @"\/:*?""<>|";
-            if (found.Contains(e.KeyChar.ToString()))
+            string forbidden = @"\/:*?""<>|";
+            if (forbidden.Contains(e.KeyChar.ToString()))
             {
                 e.Handled = true;
             }
@@ -443,8 +442,7 @@ namespace DMSSMenagerComponents
             { 
                 tsbPC_FOLDER.Tag = fsel.SelectedPath;
                 tvPC.Nodes.Clear();
-                TreeNode node_PC = new TreeNode();
-                node_PC = tvPC.Nodes.Add(fsel.SelectedPath);
+                TreeNode node_PC = tvPC.Nodes.Add(fsel.SelectedPath);
                 node_PC.Tag = new DirectoryInfo(fsel.SelectedPath);
             }
         }
@@ -909,14 +907,14 @@ namespace DMSSMenagerComponents
         /// </summary>
         private TreeNode GetNode(EFSI item_to_search, TreeNode node)
         {
-            if ((EFSI)node.Tag == item_to_search)
+            if (node.Tag == item_to_search)
                 return node;
             foreach (TreeNode item in node.Nodes)
             {
-                if ((EFSI)item.Tag == item_to_search)
+                if (item.Tag == item_to_search)
                     return item;
                 TreeNode sub_item = GetNode(item_to_search, item);
-                if (sub_item != null && (EFSI)sub_item.Tag == item_to_search)
+                if (sub_item != null && sub_item.Tag == item_to_search)
                     return sub_item;
             }
             return null;

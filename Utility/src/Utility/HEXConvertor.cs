@@ -47,7 +47,7 @@ namespace Utility
         public static bool ToBoolean(byte bt)
         {
             // Any nonzero byte is true.
-            return ((bt == 0) ? 0 : (bt > 0)?1:0) != 0;
+            return bt != 0;
         }
 
         public static string ToDigits(byte[] hex_digits)
@@ -55,11 +55,11 @@ namespace Utility
             string str = "";
             for (int i = 0; i < hex_digits.Length; i++)
             {
-                int uit = hex_digits[i];
+                int digit = hex_digits[i];
                 // Digit code 10 stands for zero, matching GetBytes(string), which stores '0' as
                 // 0x0A.
-                if (uit == 10) uit = 0;
-                str += uit;
+                if (digit == 10) digit = 0;
+                str += digit;
             }
 
             return str;

@@ -86,7 +86,6 @@ namespace irregulartypes
             List<byte> data = new List<byte>();
             uint addr = GetAddressOf(lable);
             if (addr == uint.MaxValue) return null;
-            IndexOfKey(addr);
             for (int i = 0; i < data_length; i++)
             {
                 try {
