@@ -406,7 +406,7 @@ namespace DMSSMenagerComponents
             this.Controls.Add(this.toolStrip1);
             this.Name = "UC_EEPROM";
             this.Size = new System.Drawing.Size(803, 379);
-            this.Load += new System.EventHandler(this.MngEEPROM_Load);
+            this.Load += new System.EventHandler(this.UC_EEPROM_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.splitContainer1.Panel1.ResumeLayout(false);

@@ -60,7 +60,7 @@ namespace DMSSMenagerComponents
 
         }
 
-        private void MngEEPROM_Load(object sender, EventArgs e)
+        private void UC_EEPROM_Load(object sender, EventArgs e)
         {
             this.InitUI();
 
